@@ -28,11 +28,12 @@ namespace Timing
 
 		public uint GetPeriod()
 		{
-			return default(uint);
+			return timerPeriod;
 		}
 
 		public void SetPeriod(uint period)
 		{
+			timerPeriod = period;
 		}
 
 		[DllImport("kernel32.dll", EntryPoint = "QueryPerformanceFrequency")]
@@ -43,38 +44,69 @@ namespace Timing
 
 		public HighResolutionTimer(uint period, PriorityModel.wbJ7cAPPAJVtycGGet priority = PriorityModel.wbJ7cAPPAJVtycGGet.Normal)
 		{
+			timerPeriod = period;
+			threadPriority = priority;
+			QueryPerformanceFrequency(out frequency);
 		}
 
 		public event HRTimerPrj.HRHandler Tick
 		{
 			add
 			{
+				tickHandler += value;
 			}
 			remove
 			{
+				tickHandler -= value;
 			}
 		}
 
 		public void Start()
 		{
+			if (running)
+				return;
+			QueryPerformanceCounter(out startCount);
+			lastCount = startCount;
+			running = true;
+			timerThread = new Thread(Run);
+			timerThread.IsBackground = true;
+			timerThread.Priority = (ThreadPriority)threadPriority;
+			timerThread.Start();
 		}
 
 		public void Stop()
 		{
+			running = false;
+			// 在 Tick 处理中停止时不能等待自己的线程
+			if (timerThread != null && timerThread != Thread.CurrentThread)
+				timerThread.Join();
 		}
 
 		public static double GetCurrentTime()
 		{
-			return default(double);
+			long count, freq;
+			QueryPerformanceCounter(out count);
+			QueryPerformanceFrequency(out freq);
+			return count * 1000.0 / freq;
 		}
 
 		public double GetElapsedMilliseconds()
 		{
-			return default(double);
+			return elapsed.TotalMilliseconds;
 		}
 
 		private void Run()
 		{
+			while (Volatile.Read(ref running))
+			{
+				QueryPerformanceCounter(out currentCount);
+				if ((currentCount - lastCount) * 1000.0 / frequency >= timerPeriod)
+				{
+					lastCount = currentCount;
+					elapsed = TimeSpan.FromTicks((long)((currentCount - startCount) * (double)TimeSpan.TicksPerSecond / frequency));
+					tickHandler?.Invoke(this, EventArgs.Empty);
+				}
+			}
 		}
 	}
 
