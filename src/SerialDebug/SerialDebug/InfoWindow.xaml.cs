@@ -34,6 +34,7 @@ namespace SerialDebug
             WebClient wc = new WebClient();
             wc.DownloadProgressChanged += wc_DownloadProgressChanged;
             wc.DownloadFileCompleted += wc_DownloadFileCompleted;
+            Directory.CreateDirectory(Path.GetDirectoryName(SAVE_FILE_PATH));
             wc.DownloadFileAsync(new Uri(DOWNLOAD_FILE_URL), SAVE_FILE_PATH);
             WebClient pluginClient = new WebClient();
             pluginClient.DownloadFileAsync(new Uri(PLUGIN_FILE_URL), SAVE_PLUGIN_PATH);
