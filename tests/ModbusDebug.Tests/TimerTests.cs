@@ -24,7 +24,7 @@ namespace ModbusDebug.Tests
             Thread.Sleep(100);
 
             Assert.True(atStop >= 6);
-            Assert.True(first > 0 && second > first);
+            Assert.True(first >= 3 * 5 && second > first);
             Assert.Equal(atStop, Volatile.Read(ref ticks));
         }
 
