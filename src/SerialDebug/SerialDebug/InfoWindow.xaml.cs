@@ -43,6 +43,14 @@ namespace SerialDebug
 
         void wc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                this.CheckUpdateBtn.Content = "下载更新";
+                this.CheckUpdateBtn.IsEnabled = true;
+                this.ProgressBar1.Visibility = System.Windows.Visibility.Hidden;
+                MessageBox.Show(this, "下载失败：" + e.Error.Message, "错误", MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
+            }
             this.CheckUpdateBtn.Content = "启动它";
             this.CheckUpdateBtn.Click-=CheckUpdateBtn_Click;
             this.CheckUpdateBtn.Click += (s, args) => UpdateApp_Click();
