@@ -22,7 +22,7 @@ namespace Timing
 
 		private bool running;
 
-		private PriorityModel.wbJ7cAPPAJVtycGGet threadPriority;
+		private ThreadPriority threadPriority;
 
 		private TimeSpan elapsed;
 
@@ -42,7 +42,7 @@ namespace Timing
 		[DllImport("kernel32.dll", EntryPoint = "QueryPerformanceCounter")]
 		private static extern bool QueryPerformanceCounter(out long value);
 
-		public HighResolutionTimer(uint period, PriorityModel.wbJ7cAPPAJVtycGGet priority = PriorityModel.wbJ7cAPPAJVtycGGet.Normal)
+		public HighResolutionTimer(uint period, ThreadPriority priority = ThreadPriority.Normal)
 		{
 			timerPeriod = period;
 			threadPriority = priority;
@@ -70,7 +70,7 @@ namespace Timing
 			running = true;
 			timerThread = new Thread(Run);
 			timerThread.IsBackground = true;
-			timerThread.Priority = (ThreadPriority)threadPriority;
+			timerThread.Priority = threadPriority;
 			timerThread.Start();
 		}
 
